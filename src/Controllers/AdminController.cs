@@ -1,0 +1,65 @@
+using onlineCinemaTicketBooking.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace onlineCinemaTicketBooking.Controllers
+{
+    public class AdminController : Controller
+    {
+        IsignUp sign1;
+        Database1Entities3 db = new Database1Entities3();
+        public AdminController(IsignUp s)
+        {
+            sign1 = s;
+        }
+        public ActionResult Index()
+        {
+            List<movie> ml;
+            ml = sign1.getAllMovies();
+            return View(ml);
+        }
+        public ActionResult admin()
+        {
+            return View();
+        }
+        public ActionResult edit(int id = 0)
+        {
+            movie m = sign1.getMovie(id);
+            return View(m);
+        }
+        [HttpPost]
+        public ActionResult edit(movie m)
+        {
+            // uploadimage
+            Database1Entities3 db = new Database1Entities3();
+            var File = Request.Files[0];
+            var path = "~\\Files\\" + File.FileName;
+            var FileName = File.FileName;
+            File.SaveAs(Server.MapPath(path));
+            m.Image = FileName;
+            // end of uploadimage
+            var IdList = db.movies.Select(a=>a.Id);
+            sign1.addMovie(m);
+// get the current id to put it in the needed table 
+            int maxId = 0;
+            foreach(var i in IdList)
+            {
+                if(i > maxId)
+                {
+                    maxId = i;
+                }
+            }
+            if (Session["name"] != null)
+            {
+                var movieUser = new movie();
+                movieUser.Id = maxId;
+                movieUser.UId = int.Parse(Session["userId"].ToString()) ;
+            }
+            sign1.removeFirstMovie(m);
+            return View(m);
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace onlineCinemaTicketBooking.Models
+{
+    public class userResp :IsignUp
+    {
+        public List<movie> getAllMovies()
+        {
+            Database1Entities3 db = new Database1Entities3();
+           List<movie> ml= db.movies.ToList();
+            return ml;
+        }
+        public void IsignUp(user u)
+        {
+            Database1Entities3 db = new Database1Entities3() { users = { u } };
+            db.SaveChanges();
+        }
+        public bool ICheckUserName (string username)
+        {
+            using (Database1Entities3 db = new Database1Entities3())
+            {
+                var userList = db.users.ToList();
+                foreach (var user in userList)
+                {
+                    if (user.Name == username)
+                        return true;
+                }
+                return false;
+            }
+        }
+        public bool IChkUserAndAdmin(string name, string pass)
+        {
+            Database1Entities3 db = new Database1Entities3();
+
+            var userList = db.users.Select(x => x);
+
+            foreach (var item in userList)
+            {
+                if (item.Name == name && item.Password == pass)
+                {
+                    return true;
+                }
+            }
+            var adminList = db.admins.Select(x1 => x1);
+            foreach (var item in adminList)
+            {
+                if (item.Name == name && item.Passwor == pass)
+                {
+                    return false;
+                }
+            }
+            return true;
+
+        }
+        public int moviePrice(string name)
+        {
+            Database1Entities3 db = new Database1Entities3();
+            var movieList = db.movies.Select(x => x);
+            foreach (var item in movieList)
+            {
+                if(item.Name.Equals(name))
+                {
+                    return int.Parse(item.Price);
+                }
+            }
+            return 100;
+        }
+        public  movie getMovie(int id)
+        {
+            Database1Entities3 db = new Database1Entities3();
+            movie m = db.movies.Find(id);
+            return m;
+        }
+        public void addMovie(movie m)
+        {
+            Database1Entities3 db = new Database1Entities3() { movies = { m } };
+            db.SaveChanges();
+        }
+        public void removeFirstMovie(movie m)
+        {
+            Database1Entities3 db = new Database1Entities3();
+            var movie = db.movies.First();
+            db.movies.Remove(movie);
+            db.SaveChanges();
+        }
+    }
+    public interface IsignUp
+    {
+        void IsignUp(user u);
+        bool ICheckUserName(string UserName);
+        bool IChkUserAndAdmin(string name, string pass);
+        List<movie> getAllMovies();
+        int moviePrice(string name);
+        movie getMovie(int id);
+        void addMovie(movie m);
+        void removeFirstMovie(movie m);
+    }
+}
