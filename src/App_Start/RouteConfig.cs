@@ -1,0 +1,17 @@
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace onlineCinemaTicketBooking
+{
+    public class RouteConfig
+    {
+        public static void RegisterRoutes(RouteCollection routes)
+        {
+            routes.MapRoute(
+                name: "Default",
+                url: "{controller}/{action}/{id}",
+                defaults: new { controller = "Home", action = "Index", id = UrlParameter.Optional }
+            );
+        }
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="onlineCinemaTicketBooking.MvcApplication" Language="C#" %>
