@@ -36,7 +36,7 @@ namespace onlineCinemaTicketBooking.Controllers
             // uploadimage
             Database1Entities3 db = new Database1Entities3();
             var File = Request.Files[0];
-            var path = "~\\Files\\" + File.FileName;
+            var path = "~/Files/" + File.FileName;
             var FileName = File.FileName;
             File.SaveAs(Server.MapPath(path));
             m.Image = FileName;
