@@ -1,5 +1,4 @@
-// Stand-in for Ninject, Ninject.Web.Common and Ninject.MVC5, which no registry here serves: the members that
-// App_Start/NinjectWebCommon.cs calls. Bootstrapper makes the kernel MVC's dependency resolver.
+// Stand-in for Ninject, Ninject.Web.Common and Ninject.MVC5, which no registry here serves: what NinjectWebCommon calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
-/* Stand-in for the native SQLite.Interop library of System.Data.SQLite, which its package holds for no
-   Arm machine: the entry points that the site reaches, each a thin call of libsqlite3. */
+/* Stand-in for SQLite.Interop, which System.Data.SQLite holds for no Arm machine: the site's entry points, over libsqlite3. */
 #include <sqlite3.h>
 #include <string.h>
 

@@ -1,5 +1,4 @@
-// Stand-in for WebActivatorEx, which no registry here serves: at the site's pre-start it calls every
-// PreApplicationStartMethod of the loaded assemblies, and their ApplicationShutdownMethods when the site ends.
+// Stand-in for WebActivatorEx, which no registry here serves: it runs the start and shutdown methods that it names.
 using System;
 
 [assembly: System.Web.PreApplicationStartMethod(typeof(WebActivatorEx.ActivationManager), "Run")]
