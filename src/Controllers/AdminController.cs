@@ -1,6 +1,7 @@
 using onlineCinemaTicketBooking.Models;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
@@ -14,6 +15,11 @@ namespace onlineCinemaTicketBooking.Controllers
         public AdminController(IsignUp s)
         {
             sign1 = s;
+        }
+        protected override void OnAuthorization(AuthorizationContext filterContext)
+        {
+            if (Session["admin"] == null)
+                filterContext.Result = RedirectToAction("login", "Home");
         }
         public ActionResult Index()
         {
@@ -36,12 +42,13 @@ namespace onlineCinemaTicketBooking.Controllers
             // uploadimage
             Database1Entities3 db = new Database1Entities3();
             var File = Request.Files[0];
-            var path = "~/Files/" + File.FileName;
-            var FileName = File.FileName;
+            var path = "~/Files/" + Path.GetFileName(File.FileName);
+            var FileName = Path.GetFileName(File.FileName);
             File.SaveAs(Server.MapPath(path));
             m.Image = FileName;
             // end of uploadimage
             var IdList = db.movies.Select(a=>a.Id);
+            var old = new movie { Id = m.Id };
             sign1.addMovie(m);
 // get the current id to put it in the needed table 
             int maxId = 0;
@@ -58,7 +65,7 @@ namespace onlineCinemaTicketBooking.Controllers
                 movieUser.Id = maxId;
                 movieUser.UId = int.Parse(Session["userId"].ToString()) ;
             }
-            sign1.removeFirstMovie(m);
+            sign1.removeFirstMovie(old);
             return View(m);
         }
     }

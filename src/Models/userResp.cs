@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
+using System.Web.Helpers;
 
 namespace onlineCinemaTicketBooking.Models
 {
@@ -15,6 +16,7 @@ namespace onlineCinemaTicketBooking.Models
         }
         public void IsignUp(user u)
         {
+            u.Password = Crypto.HashPassword(u.Password);
             Database1Entities3 db = new Database1Entities3() { users = { u } };
             db.SaveChanges();
         }
@@ -39,7 +41,7 @@ namespace onlineCinemaTicketBooking.Models
 
             foreach (var item in userList)
             {
-                if (item.Name == name && item.Password == pass)
+                if (item.Name == name && Crypto.VerifyHashedPassword(item.Password, pass))
                 {
                     return true;
                 }
@@ -49,10 +51,11 @@ namespace onlineCinemaTicketBooking.Models
             {
                 if (item.Name == name && item.Passwor == pass)
                 {
+                    HttpContext.Current.Session["admin"] = name;
                     return false;
                 }
             }
-            return true;
+            return false;
 
         }
         public int moviePrice(string name)
@@ -82,8 +85,8 @@ namespace onlineCinemaTicketBooking.Models
         public void removeFirstMovie(movie m)
         {
             Database1Entities3 db = new Database1Entities3();
-            var movie = db.movies.First();
-            db.movies.Remove(movie);
+            var movie = db.movies.Where(x => x.Id == m.Id);
+            db.movies.RemoveRange(movie);
             db.SaveChanges();
         }
     }
