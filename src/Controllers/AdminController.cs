@@ -65,7 +65,7 @@ namespace onlineCinemaTicketBooking.Controllers
                 movieUser.Id = maxId;
                 movieUser.UId = int.Parse(Session["userId"].ToString()) ;
             }
-            sign1.removeFirstMovie(old);
+            sign1.removeMovie(old);
             return View(m);
         }
     }

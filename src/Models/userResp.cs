@@ -82,7 +82,7 @@ namespace onlineCinemaTicketBooking.Models
             Database1Entities3 db = new Database1Entities3() { movies = { m } };
             db.SaveChanges();
         }
-        public void removeFirstMovie(movie m)
+        public void removeMovie(movie m)
         {
             Database1Entities3 db = new Database1Entities3();
             var movie = db.movies.Where(x => x.Id == m.Id);
@@ -99,6 +99,6 @@ namespace onlineCinemaTicketBooking.Models
         int moviePrice(string name);
         movie getMovie(int id);
         void addMovie(movie m);
-        void removeFirstMovie(movie m);
+        void removeMovie(movie m);
     }
 }
