@@ -23,9 +23,7 @@ namespace onlineCinemaTicketBooking.Controllers
         }
         public ActionResult Index()
         {
-            List<movie> ml;
-            ml = sign1.getAllMovies();
-            return View(ml);
+            return View(sign1.getAllMovies());
         }
         public ActionResult admin()
         {
@@ -33,17 +31,15 @@ namespace onlineCinemaTicketBooking.Controllers
         }
         public ActionResult edit(int id = 0)
         {
-            movie m = sign1.getMovie(id);
-            return View(m);
+            return View(sign1.getMovie(id));
         }
         [HttpPost]
         public ActionResult edit(movie m)
         {
             // uploadimage
-            Database1Entities3 db = new Database1Entities3();
             var File = Request.Files[0];
-            var path = "~/Files/" + Path.GetFileName(File.FileName);
             var FileName = Path.GetFileName(File.FileName);
+            var path = "~/Files/" + FileName;
             File.SaveAs(Server.MapPath(path));
             m.Image = FileName;
             // end of uploadimage

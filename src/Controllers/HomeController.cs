@@ -16,9 +16,7 @@ namespace onlineCinemaTicketBooking.Controllers
         }
         public ActionResult Index()
         {
-            List<movie> movies;
-            movies = sign.getAllMovies();
-            return View(movies);
+            return View(sign.getAllMovies());
         }
         public ActionResult aboutUs()
         {
@@ -80,10 +78,9 @@ namespace onlineCinemaTicketBooking.Controllers
         {
 
             string movieName = Request["id"];
-            int x = sign.moviePrice(movieName);
+            int price = sign.moviePrice(movieName);
             string checkSeat = Request["p1"];
-            ViewBag.x = x;
-            return View(ViewBag.x);
+            return View(price);
         }
         public ActionResult submit(movie m)
         {

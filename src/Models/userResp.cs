@@ -11,8 +11,7 @@ namespace onlineCinemaTicketBooking.Models
         public List<movie> getAllMovies()
         {
             Database1Entities3 db = new Database1Entities3();
-           List<movie> ml= db.movies.ToList();
-            return ml;
+            return db.movies.ToList();
         }
         public void IsignUp(user u)
         {
@@ -37,17 +36,14 @@ namespace onlineCinemaTicketBooking.Models
         {
             Database1Entities3 db = new Database1Entities3();
 
-            var userList = db.users.Select(x => x);
-
-            foreach (var item in userList)
+            foreach (var item in db.users)
             {
                 if (item.Name == name && Crypto.VerifyHashedPassword(item.Password, pass))
                 {
                     return true;
                 }
             }
-            var adminList = db.admins.Select(x1 => x1);
-            foreach (var item in adminList)
+            foreach (var item in db.admins)
             {
                 if (item.Name == name && item.Passwor == pass)
                 {
@@ -61,8 +57,7 @@ namespace onlineCinemaTicketBooking.Models
         public int moviePrice(string name)
         {
             Database1Entities3 db = new Database1Entities3();
-            var movieList = db.movies.Select(x => x);
-            foreach (var item in movieList)
+            foreach (var item in db.movies)
             {
                 if(item.Name.Equals(name))
                 {
@@ -74,8 +69,7 @@ namespace onlineCinemaTicketBooking.Models
         public  movie getMovie(int id)
         {
             Database1Entities3 db = new Database1Entities3();
-            movie m = db.movies.Find(id);
-            return m;
+            return db.movies.Find(id);
         }
         public void addMovie(movie m)
         {
